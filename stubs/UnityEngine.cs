@@ -97,7 +97,7 @@ public class GameObject : Object
         return component;
     }
 
-    // Calls it, private or not, on each behaviour of an active object.
+    // Calls the method, private or not, on each behaviour of an active object.
     public void SendMessage(string methodName, object value = null)
     {
         if (!active) return;
