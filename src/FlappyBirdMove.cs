@@ -29,7 +29,6 @@ public class FlappyBirdMove : MonoBehaviour
     void BirdMove()
     {
         // Horizontal velocity is always zero; only the pipes move sideways.
-        Vector2 HighSpeed = new Vector2(0, highSpeed);
-        rigid.velocity = HighSpeed;
+        rigid.velocity = new Vector2(0, highSpeed);
     }
 }
