@@ -16,7 +16,7 @@ public class PlayAgain : MonoBehaviour
         GameOverScreen.SetActive(false);
         FlappyBird.transform.position = new Vector2(FlappyBird.transform.position.x, 0);
         FlappyBird.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 0);
-        FlappyBird.gameObject.GetComponent<Mark>().ChangeMark = 0;
+        FlappyBird.GetComponent<Mark>().ChangeMark = 0;
         // Destroys every leftover pipe instance, including ones frozen mid-screen at game over.
         PipeMove[] pipes = FindObjectsOfType<PipeMove>();
         for (int i = 0; i < pipes.Length; i++)

@@ -86,7 +86,6 @@ public class GameObject : Object
     public GameObject() => AddComponent<Transform>();
 
     public Transform transform => GetComponent<Transform>();
-    public GameObject gameObject => this;
     public void SetActive(bool value) => active = value;
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
